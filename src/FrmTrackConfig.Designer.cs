@@ -1,5 +1,4 @@
 using System;
-using Motion;
 namespace NordaNix
 {
     partial class FrmTrackConfig
@@ -128,7 +127,7 @@ namespace NordaNix
             this.dgvTrackCfg.Name = "dgvTrackCfg";
             this.dgvTrackCfg.RowHeadersVisible = false;
             this.dgvTrackCfg.RowTemplate.Height = 23;
-            this.dgvTrackCfg.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;
+            this.dgvTrackCfg.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvTrackCfg.Size = new System.Drawing.Size(1483, 479);
             this.dgvTrackCfg.TabIndex = 3;
             this.dgvTrackCfg.CellBeginEdit += new System.Windows.Forms.DataGridViewCellCancelEventHandler(this.dataGridView1_CellBeginEdit);
@@ -155,7 +154,7 @@ namespace NordaNix
             // 
             // ColAcceleration
             // 
-            this.ColAcceleration.DataPropertyName = "AccTim";
+            this.ColAcceleration.DataPropertyName = "AccSpeed";
             this.ColAcceleration.FillWeight = 60F;
             this.ColAcceleration.HeaderText = "加速时间";
             this.ColAcceleration.Name = "ColAcceleration";

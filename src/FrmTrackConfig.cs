@@ -1,4 +1,3 @@
-using Motion;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -97,7 +96,7 @@ namespace NordaNix
                     {
                         foreColor = Color.LightGray;
                     }
-                    for (int i = 10; i <= 13; i++)
+                    for (int i = 11; i <= 14; i++)
                     {
                         DataGridViewCell cell = row.Cells[i];
                         cell.ReadOnly = isOutput;
@@ -305,8 +304,8 @@ namespace NordaNix
         private enum ComboxType
         {
             TrackType = 0,
-            BufferMode = 4,
-            TransMode = 5,
+            BufferMode = 3,
+            TransMode = 4,
         }
 
         private void dataGridView1_CellEndEdit(object sender, DataGridViewCellEventArgs e)

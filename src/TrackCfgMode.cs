@@ -120,6 +120,19 @@ namespace NordaNix
         public double Location2 { get => mLocation2; set => mLocation2 = value; }
 
 
+        double mCenterX = 0;
+        /// <summary>
+        /// 圆心X
+        /// </summary>
+        public double CenterX { get => mCenterX; set => mCenterX = value; }
+
+        double mCenterY = 0;
+        /// <summary>
+        /// 圆心Y
+        /// </summary>
+        public double CenterY { get => mCenterY; set => mCenterY = value; }
+
+
         bool mOnOrOff=false;
         /// <summary>
         /// 输出打开还是关闭
@@ -146,6 +159,12 @@ namespace NordaNix
         ///运行距离：沿曲线的距离
         /// </summary>
         public double Distance { get => mDistance; set { mDistance = value; Notify(nameof(Distance)); } }
+
+        string mComment;
+        /// <summary>
+        /// 注释
+        /// </summary>
+        public string Comment { get => mComment; set => mComment = value; }
 
         public event PropertyChangedEventHandler PropertyChanged;
 

@@ -1,4 +1,3 @@
-using NordaNix.robot;
 using System;
 using System.Drawing;
 using System.Text;

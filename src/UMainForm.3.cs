@@ -7,11 +7,7 @@ using NordaNix.check;
 
 using System.IO;
 using System.Text.RegularExpressions;
-using NordaNix.ProH_Identify;
-using NordaNix.BasicMachineConfig;
 using System.Xml.Serialization;
-using KMotion_dotNet;
-using NordaNix.turret;
 
 
 namespace NordaNix
@@ -227,8 +223,8 @@ namespace NordaNix
 
         private void CopyData(FileInfo fileInfo)
         {
-            if (fileInfo.FullName.LastIndexOf("data\\ecat.bin") != -1
-                || fileInfo.FullName.LastIndexOf("data\\ext_data.bin") != -1)
+            if (fileInfo.FullName.LastIndexOf(Path.Combine("data", "ecat.bin")) != -1
+                || fileInfo.FullName.LastIndexOf(Path.Combine("data", "ext_data.bin")) != -1)
             {
                 string des_dir = Path.Combine(mUserSys.CheckVo.Pro_path, "data");
                 if (!Directory.Exists(des_dir))
@@ -241,7 +237,7 @@ namespace NordaNix
         }
         private bool CopyLic(FileInfo fileInfo)
         {
-            if (fileInfo.FullName.LastIndexOf("KMotion\\kmotion.lic") != -1)
+            if (fileInfo.FullName.LastIndexOf(Path.Combine("KMotion", "kmotion.lic")) != -1)
             {
                 string des_dir = Path.Combine(mUserSys.CheckVo.Pro_path, "KMotion");
                 if (!Directory.Exists(des_dir))
@@ -347,6 +343,7 @@ namespace NordaNix
         private void InitBindCheck()
         {
             InitDataGridViewPropertyName();
+            CheckConfig.CheckVo = mUserSys.CheckVo;
 
             this.radioButton_win32.DataBindings.Add("Checked", mUserSys.CheckVo, "isWin32", false, DataSourceUpdateMode.OnPropertyChanged);
             radioButton_language_cs.DataBindings.Add("Checked", mUserSys.CheckVo, "language_cs", false, DataSourceUpdateMode.OnPropertyChanged);

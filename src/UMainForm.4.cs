@@ -1,4 +1,3 @@
-using YKEcat;
 
 namespace NordaNix
 {

@@ -30,7 +30,7 @@ namespace NordaNix
         {
             string location = System.Reflection.Assembly.GetExecutingAssembly().CodeBase;
 
-            location = location.Substring(8, location.Length - 8);
+            location = new Uri(location).LocalPath.Replace('\\', '/');
 
             int idx = location.LastIndexOf('/');
 
