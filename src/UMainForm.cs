@@ -521,7 +521,8 @@ namespace NordaNix
             double negLmt = mUserSys.axis[axisIdx].SoftNot;
             ret = YKCAT.YK_AxisSetLimit(axisIdx, posLmt, negLmt);
 
-
+            if (dataGridViewAxis.RowCount != mUserSys.AxisNum)
+                dataGridViewAxis.RowCount = mUserSys.AxisNum;
             dataGridViewAxis[col_error, (int)axisIdx].Value = "";
             dataGridViewAxis[col_error, (int)axisIdx].ToolTipText = "";
 
