@@ -191,6 +191,7 @@ namespace NordaNix
                 return;
             }
             this.button_prohTopro.Text = "正在复制文件.....";
+            CheckConfig.CheckVo = mUserSys.CheckVo;
             List<string> configList = mUserSys.CheckVo.IsWin32 ? CheckConfig.Config32 : CheckConfig.Config64;
             for (int i = 0; i < configList.Count; i++)
             {
@@ -343,7 +344,6 @@ namespace NordaNix
         private void InitBindCheck()
         {
             InitDataGridViewPropertyName();
-            CheckConfig.CheckVo = mUserSys.CheckVo;
 
             this.radioButton_win32.DataBindings.Add("Checked", mUserSys.CheckVo, "isWin32", false, DataSourceUpdateMode.OnPropertyChanged);
             radioButton_language_cs.DataBindings.Add("Checked", mUserSys.CheckVo, "language_cs", false, DataSourceUpdateMode.OnPropertyChanged);

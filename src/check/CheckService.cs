@@ -84,6 +84,7 @@ namespace NordaNix.check
             }
             // IsWin32 decides which reference list is compared. No other setting in vo reaches the
             // worker besides the files added above.
+            CheckConfig.CheckVo = vo;
             StartThread(vo.IsWin32 ? CheckConfig.Config32 : CheckConfig.Config64, desFileList, dataGridView, panel_body);
         }
 

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -33,6 +32,7 @@ namespace NordaNix.Tests
             File.WriteAllText(Path.Combine(pro, "diff.dll"), "old");
             fx.Ui(() =>
             {
+                fx.Find<TabControl>("tabControl1").SelectedTab = fx.Find<TabPage>("tabPage8");
                 fx.Find<RadioButton>("radioButton_win32").Checked = true;
                 fx.Find<TextBox>("textBox_pro_path").Text = pro;
                 fx.Find<TextBox>("textBox_proh_path").Text = proh;
@@ -65,10 +65,8 @@ namespace NordaNix.Tests
         void ClickOp(int row)
         {
             int col = fx.Ui(() => Files.Columns["Column_op"].Index);
-            Queue<DialogResult> answers = fx.Answer(DialogResult.Yes);
-            fx.Ui(() => typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .Invoke(Files, new object[] { new DataGridViewCellEventArgs(col, row) }));
-            Assert.Empty(answers);
+            Assert.Empty(fx.Answer(() => typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(Files, new object[] { new DataGridViewCellEventArgs(col, row) }), DialogResult.Yes));
         }
 
         [Fact]
@@ -85,9 +83,7 @@ namespace NordaNix.Tests
         [Fact]
         public void CopyAllSkipsAFailedFileAndPlacesTheLicenceAndBinFiles()
         {
-            Queue<DialogResult> answers = fx.Answer(DialogResult.OK, DialogResult.OK);
-            fx.Click("button_prohTopro");
-            Assert.Empty(answers);
+            Assert.Empty(fx.Answer(() => fx.Press("button_prohTopro"), DialogResult.OK, DialogResult.OK));
             Assert.Equal("proh diff.dll", File.ReadAllText(Path.Combine(pro, "diff.dll")));
             Assert.True(File.Exists(Path.Combine(pro, "KMotion", "kmotion.lic")));
             Assert.False(File.Exists(Path.Combine(pro, "kmotion.lic")));
@@ -99,9 +95,7 @@ namespace NordaNix.Tests
         [Fact]
         public void CopyAllStopsAtAFailedFileWhenAsked()
         {
-            Queue<DialogResult> answers = fx.Answer(DialogResult.Abort, DialogResult.OK);
-            fx.Click("button_prohTopro");
-            Assert.Single(answers);
+            Assert.Single(fx.Answer(() => fx.Press("button_prohTopro"), DialogResult.Abort, DialogResult.OK));
             Assert.Equal("proh diff.dll", File.ReadAllText(Path.Combine(pro, "diff.dll")));
             Assert.False(Directory.Exists(Path.Combine(pro, "KMotion")));
         }

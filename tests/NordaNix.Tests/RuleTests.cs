@@ -59,18 +59,10 @@ namespace NordaNix.Tests
         {
             string proh = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "nordanix-cfg-" + Guid.NewGuid())).FullName;
             File.WriteAllText(Path.Combine(proh, "check64.cfg"), "KMotion\\kmotion.lic\r\n\r\n  YKCat.dll  \r\n");
-            CheckVo shown = CheckConfig.CheckVo;
             CheckConfig.CheckVo = new CheckVo { Proh_path = proh };
-            try
-            {
-                Assert.Equal(new[] { Path.Combine(proh, "KMotion", "kmotion.lic"), Path.Combine(proh, "YKCat.dll") }, CheckConfig.Config64);
-                Exception ex = Assert.Throws<Exception>(() => CheckConfig.Config32);
-                Assert.EndsWith("check32.cfg文件不存在！", ex.Message);
-            }
-            finally
-            {
-                CheckConfig.CheckVo = shown;
-            }
+            Assert.Equal(new[] { Path.Combine(proh, "KMotion", "kmotion.lic"), Path.Combine(proh, "YKCat.dll") }, CheckConfig.Config64);
+            Exception ex = Assert.Throws<Exception>(() => CheckConfig.Config32);
+            Assert.EndsWith("check32.cfg文件不存在！", ex.Message);
         }
     }
 }

@@ -64,16 +64,19 @@ namespace NordaNix.Tests
         /// <summary>Clicks a button on the UI thread, with its tab page shown first as a user would.</summary>
         public void Click(string name)
         {
-            Ui(() =>
+            Ui(() => Press(name));
+        }
+
+        /// <summary>Click, when already on the UI thread.</summary>
+        public void Press(string name)
+        {
+            Button button = Find<Button>(name);
+            for (Control c = button; c != null; c = c.Parent)
             {
-                Button button = Find<Button>(name);
-                for (Control c = button; c != null; c = c.Parent)
-                {
-                    if (c is TabPage)
-                        ((TabControl)c.Parent).SelectedTab = (TabPage)c;
-                }
-                button.PerformClick();
-            });
+                if (c is TabPage)
+                    ((TabControl)c.Parent).SelectedTab = (TabPage)c;
+            }
+            button.PerformClick();
         }
 
         /// <summary>Presses 初始化 once.</summary>
@@ -99,27 +102,30 @@ namespace NordaNix.Tests
             return Ui(condition);
         }
 
-        /// <summary>Answers the next message boxes or dialogs in turn, as a user would.</summary>
-        public Queue<DialogResult> Answer(params DialogResult[] results)
+        /// <summary>
+        /// Runs the action on the UI thread and answers the message boxes or dialogs it opens in
+        /// turn, as a user would; returns the answers left over.
+        /// </summary>
+        public Queue<DialogResult> Answer(Action action, params DialogResult[] results)
         {
             Queue<DialogResult> next = new Queue<DialogResult>(results);
             Ui(() =>
             {
                 Form last = null;
-                int ticks = 0;
-                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
-                timer.Tick += (s, e) =>
+                using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 })
                 {
-                    Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f != last);
-                    if (dialog != null)
+                    timer.Tick += (s, e) =>
                     {
-                        last = dialog;
-                        dialog.DialogResult = next.Dequeue();
-                    }
-                    if (next.Count == 0 || ++ticks > 100)
-                        timer.Dispose();
-                };
-                timer.Start();
+                        Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f != last);
+                        if (dialog != null && next.Count > 0)
+                        {
+                            last = dialog;
+                            dialog.DialogResult = next.Dequeue();
+                        }
+                    };
+                    timer.Start();
+                    action();
+                }
             });
             return next;
         }

@@ -76,28 +76,28 @@ namespace NordaNix.Tests
         {
             FrmTrackConfig track = OpenTracks();
             DataGridView grid = fx.Ui(() => In<DataGridView>(track, "dgvTrackCfg"));
+            int b = fx.Ui(() => grid.RowCount);
             fx.Ui(() =>
             {
                 for (int i = 0; i < 4; i++)
                     In<Button>(track, "btnAdd").PerformClick();
-                Pick(track, grid, 0, 0, 1);
-                grid[9, 0].Value = 10.0;
-                grid[10, 0].Value = 20.0;
-                grid[15, 0].Value = "圆弧";
-                Pick(track, grid, 0, 1, 4);
-                grid[11, 1].Value = true;
-                grid[12, 1].Value = 3;
-                Pick(track, grid, 3, 2, 1);
-                Pick(track, grid, 4, 2, 0);
-                grid[2, 2].Value = 35.0;
-                Select(grid, 1, 2);
+                Pick(track, grid, 0, b, 1);
+                grid[9, b].Value = 10.0;
+                grid[10, b].Value = 20.0;
+                grid[15, b].Value = "圆弧";
+                Pick(track, grid, 0, b + 1, 4);
+                grid[11, b + 1].Value = true;
+                grid[12, b + 1].Value = 3;
+                Pick(track, grid, 3, b + 2, 1);
+                Pick(track, grid, 4, b + 2, 0);
+                grid[2, b + 2].Value = 35.0;
+                Select(grid, 1, b + 2);
                 In<Button>(track, "btnMoveUp").PerformClick();
-                Select(grid, 1, 0);
+                Select(grid, 1, b);
                 In<Button>(track, "btnMoveDown").PerformClick();
-                Select(grid, 1, 3);
+                Select(grid, 1, b + 3);
             });
-            fx.Answer(DialogResult.Yes);
-            fx.Ui(() => In<Button>(track, "btnDelete").PerformClick());
+            Assert.Empty(fx.Answer(() => In<Button>(track, "btnDelete").PerformClick(), DialogResult.Yes));
             fx.Ui(() =>
             {
                 In<TextBox>(track, "txtAxisNo").Text = "0,1";
@@ -110,12 +110,12 @@ namespace NordaNix.Tests
             List<TrackCfgMode> saved = fx.Ui(() => ((UserSys)typeof(UMainForm).GetField("mUserSys", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(next)).TrackList);
             FrmTrackConfig reopened = fx.Ui(() => { FrmTrackConfig f = new FrmTrackConfig(saved); f.Show(); return f; });
             DataGridView rows = fx.Ui(() => In<DataGridView>(reopened, "dgvTrackCfg"));
-            Assert.True(fx.WaitFor(() => rows.RowCount == 3 && rows[12, 0].ReadOnly && !rows[12, 2].ReadOnly));
+            Assert.True(fx.WaitFor(() => rows.RowCount == b + 3 && rows[12, b].ReadOnly && !rows[12, b + 2].ReadOnly));
             fx.Ui(() =>
             {
-                Assert.Equal(new object[] { "2轴线性插补", 35.0, "BUFFERED", "NONE" }, new[] { rows[0, 0].Value, rows[2, 0].Value, rows[3, 0].Value, rows[4, 0].Value });
-                Assert.Equal(new object[] { "2轴圆弧插补", 10.0, 20.0, "圆弧" }, new[] { rows[0, 1].Value, rows[9, 1].Value, rows[10, 1].Value, rows[15, 1].Value });
-                Assert.Equal(new object[] { "输出(毫秒)", true, 3 }, new[] { rows[0, 2].Value, rows[11, 2].Value, rows[12, 2].Value });
+                Assert.Equal(new object[] { "2轴线性插补", 35.0, "BUFFERED", "NONE" }, new[] { rows[0, b].Value, rows[2, b].Value, rows[3, b].Value, rows[4, b].Value });
+                Assert.Equal(new object[] { "2轴圆弧插补", 10.0, 20.0, "圆弧" }, new[] { rows[0, b + 1].Value, rows[9, b + 1].Value, rows[10, b + 1].Value, rows[15, b + 1].Value });
+                Assert.Equal(new object[] { "输出(毫秒)", true, 3 }, new[] { rows[0, b + 2].Value, rows[11, b + 2].Value, rows[12, b + 2].Value });
                 Assert.Equal("0,1", In<TextBox>(reopened, "txtAxisNo").Text);
                 reopened.Dispose();
             });
@@ -137,9 +137,7 @@ namespace NordaNix.Tests
             {
                 // the box keeps the focus after a refusal: take it away while the text is right
                 fx.Ui(() => { axes.Text = "2,3"; grid.Focus(); axes.Text = wrong; });
-                Queue<DialogResult> answers = fx.Answer(DialogResult.OK);
-                fx.Ui(() => Protected(axes, "OnLostFocus", EventArgs.Empty));
-                Assert.Empty(answers);
+                Assert.Empty(fx.Answer(() => Protected(axes, "OnLostFocus", EventArgs.Empty), DialogResult.OK));
                 Assert.Equal("2,3", fx.Ui(() => ((TrackCfgMode)grid.Rows[grid.RowCount - 1].DataBoundItem).AxisNoStr));
             }
             fx.Ui(() => { axes.Text = "2,3"; track.Close(); });
