@@ -62,6 +62,21 @@ namespace NordaNix.Tests
             Assert.Equal(new[] { "", "替换", null, "添加", "添加", null }, Column("Column_op"));
         }
 
+        [Fact]
+        public void PickedHeaderJoinsTheProjectFilesForCpp()
+        {
+            string header = Path.Combine(Directory.CreateDirectory(Path.Combine(pro, "include")).FullName, "YKCat.h");
+            File.WriteAllText(header, "proh YKCat.h");
+            fx.Ui(() =>
+            {
+                fx.Find<RadioButton>("radioButton_language_cpp").Checked = true;
+                fx.Find<TextBox>("textBox_ykcat_h").Text = header;
+            });
+            Check();
+            Assert.Equal("相同", Column("Column_result")[5]);
+            fx.Ui(() => fx.Find<TextBox>("textBox_ykcat_h").Text = "");
+        }
+
         void ClickOp(int row)
         {
             int col = fx.Ui(() => Files.Columns["Column_op"].Index);

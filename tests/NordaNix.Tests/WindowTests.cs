@@ -37,6 +37,7 @@ namespace NordaNix.Tests
         {
             fx.Ui(() => fx.Find<NumericUpDown>("numericUpDown1").Value = 6);
             Exit();
+            Assert.True(File.Exists(UiFixture.ConfigPath));
             fx.Ui(() => fx.Find<NumericUpDown>("numericUpDown1").Value = 1);
             UMainForm next = fx.Restart();
             Assert.Equal(6, fx.Ui(() => ((NumericUpDown)next.Controls.Find("numericUpDown1", true)[0]).Value));
@@ -110,7 +111,7 @@ namespace NordaNix.Tests
             List<TrackCfgMode> saved = fx.Ui(() => ((UserSys)typeof(UMainForm).GetField("mUserSys", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(next)).TrackList);
             FrmTrackConfig reopened = fx.Ui(() => { FrmTrackConfig f = new FrmTrackConfig(saved); f.Show(); return f; });
             DataGridView rows = fx.Ui(() => In<DataGridView>(reopened, "dgvTrackCfg"));
-            Assert.True(fx.WaitFor(() => rows.RowCount == b + 3 && rows[12, b].ReadOnly && !rows[12, b + 2].ReadOnly));
+            Assert.True(fx.WaitFor(() => rows.RowCount == b + 3 && rows[14, b].ReadOnly && !rows[10, b + 1].ReadOnly && !rows[14, b + 2].ReadOnly));
             fx.Ui(() =>
             {
                 Assert.Equal(new object[] { "2轴线性插补", 35.0, "BUFFERED", "NONE" }, new[] { rows[0, b].Value, rows[2, b].Value, rows[3, b].Value, rows[4, b].Value });
