@@ -292,6 +292,13 @@ namespace NordaNix.Tests
         }
 
         [Fact]
+        public void BusMessageNamesKnownCodesByTypeAndEscCodesBySecondCode()
+        {
+            EcatSts sts = new EcatSts { Running = 1, err_app_ty = 10, err_al_ty = 1, err_al_code2 = 999, err_al_time1 = 2026 | (12 << 16) | (18 << 24), err_al_time2 = 8 | (30 << 8) };
+            Assert.Equal("运行中 从站数量不匹配,10_0_0,0/0/0 0:0:0 未知错误,1_0_999,2026/12/18 8:30:0", EcatMsg.ParseMsg(sts));
+        }
+
+        [Fact]
         public void BusResetAndClearKeepTheBusRunning()
         {
             fx.Click("buttonClearBus");
