@@ -82,8 +82,8 @@ namespace NordaNix.check
                 if (!string.IsNullOrWhiteSpace(vo.Cpp_ykcat_lib))
                     desFileList.Add(vo.Cpp_ykcat_lib);
             }
-            // IsWin32 decides which reference list is compared. No other setting in vo reaches the
-            // worker besides the files added above.
+            // IsWin32 decides which reference list is compared; CheckConfig reads it from vo's ProH
+            // folder. No other setting in vo reaches the worker besides the files added above.
             CheckConfig.CheckVo = vo;
             StartThread(vo.IsWin32 ? CheckConfig.Config32 : CheckConfig.Config64, desFileList, dataGridView, panel_body);
         }
