@@ -44,11 +44,6 @@ namespace NordaNix.Tests
             return fx.WaitFor(() => (string)Axes[0, axis].Value == pos && Axes[2, axis].Style.BackColor == Color.White);
         }
 
-        static void Protected(Control control, string method, EventArgs e)
-        {
-            control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
-        }
-
         [Fact]
         public void InitStartsTheBusAndTheTimerFillsTheGrids()
         {
@@ -73,9 +68,9 @@ namespace NordaNix.Tests
             Assert.True(At(0, "0.000"));
 
             Button jog = fx.Ui(() => fx.Find<Button>("buttonJogN"));
-            fx.Ui(() => Protected(jog, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)));
+            fx.Ui(() => UiFixture.Protected(jog, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)));
             Assert.True(fx.WaitFor(() => Axes[2, 0].Style.BackColor == Color.Blue));
-            fx.Ui(() => Protected(jog, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)));
+            fx.Ui(() => UiFixture.Protected(jog, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)));
             Assert.True(fx.WaitFor(() => !Lit(Axes, 2, 0)));
             Assert.True(double.Parse(Pos(0)) < 0);
 
@@ -204,11 +199,11 @@ namespace NordaNix.Tests
             fx.Ui(() =>
             {
                 outputs.CurrentCell = outputs[3, 1];
-                Protected(outputs, "OnCellDoubleClick", new DataGridViewCellEventArgs(3, 1));
+                UiFixture.Protected(outputs, "OnCellDoubleClick", new DataGridViewCellEventArgs(3, 1));
             });
             Assert.True(fx.WaitFor(() => outputs[3, 1].Style.BackColor == Color.Blue));
             Assert.False(Lit(outputs, 2, 1));
-            fx.Ui(() => Protected(outputs, "OnCellDoubleClick", new DataGridViewCellEventArgs(3, 1)));
+            fx.Ui(() => UiFixture.Protected(outputs, "OnCellDoubleClick", new DataGridViewCellEventArgs(3, 1)));
             Assert.True(fx.WaitFor(() => outputs[3, 1].Style.BackColor == Color.White));
         }
 
@@ -287,7 +282,7 @@ namespace NordaNix.Tests
             string[] lines = fx.Ui(() => fx.Find<ListBox>("sysConfig").Items.Cast<object>().Select(o => o.ToString()).ToArray());
             Assert.Contains("总线轴数量(包含不启用轴):128", lines);
             Assert.Contains("加密狗运动控制授权:基础运动0-0", lines);
-            fx.Ui(() => Protected(fx.Find<ListBox>("sysConfig"), "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0)));
+            fx.Ui(() => UiFixture.Protected(fx.Find<ListBox>("sysConfig"), "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0)));
             Assert.Equal(0, fx.Ui(() => fx.Find<ListBox>("sysConfig").Items.Count));
         }
 

@@ -79,6 +79,12 @@ namespace NordaNix.Tests
             button.PerformClick();
         }
 
+        /// <summary>Raises a control's event through its protected On... method, as Windows Forms does.</summary>
+        public static void Protected(Control control, string method, EventArgs e)
+        {
+            control.GetType().GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, new object[] { e });
+        }
+
         /// <summary>Presses 初始化 once.</summary>
         public void Init()
         {

@@ -20,11 +20,6 @@ namespace NordaNix.Tests
             fx.Init();
         }
 
-        static void Protected(Control control, string method, EventArgs e)
-        {
-            control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
-        }
-
         /// <summary>The program's exit: what closing the window does; the bus is started again for the tests after it.</summary>
         void Exit()
         {
@@ -59,8 +54,8 @@ namespace NordaNix.Tests
         {
             System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(col, row, false);
             MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + 5, cell.Y + 5, 0);
-            Protected(grid, "OnMouseDown", click);
-            Protected(grid, "OnMouseUp", click);
+            UiFixture.Protected(grid, "OnMouseDown", click);
+            UiFixture.Protected(grid, "OnMouseUp", click);
         }
 
         /// <summary>Picks an entry of the list that opens over a type or mode cell.</summary>
@@ -102,7 +97,7 @@ namespace NordaNix.Tests
             fx.Ui(() =>
             {
                 In<TextBox>(track, "txtAxisNo").Text = "0,1";
-                Protected(In<TextBox>(track, "txtAxisNo"), "OnLostFocus", EventArgs.Empty);
+                UiFixture.Protected(In<TextBox>(track, "txtAxisNo"), "OnLostFocus", EventArgs.Empty);
                 track.Close();
             });
             Exit();
@@ -132,13 +127,13 @@ namespace NordaNix.Tests
             {
                 In<Button>(track, "btnAdd").PerformClick();
                 axes.Text = "2,3";
-                Protected(axes, "OnLostFocus", EventArgs.Empty);
+                UiFixture.Protected(axes, "OnLostFocus", EventArgs.Empty);
             });
             foreach (string wrong in new[] { "0,x", "1,1", "0,64" })
             {
                 // the box keeps the focus after a refusal: take it away while the text is right
                 fx.Ui(() => { axes.Text = "2,3"; grid.Focus(); axes.Text = wrong; });
-                Assert.Empty(fx.Answer(() => Protected(axes, "OnLostFocus", EventArgs.Empty), DialogResult.OK));
+                Assert.Empty(fx.Answer(() => UiFixture.Protected(axes, "OnLostFocus", EventArgs.Empty), DialogResult.OK));
                 Assert.Equal("2,3", fx.Ui(() => ((TrackCfgMode)grid.Rows[grid.RowCount - 1].DataBoundItem).AxisNoStr));
             }
             fx.Ui(() => { axes.Text = "2,3"; track.Close(); });
