@@ -57,7 +57,7 @@ namespace NordaNix
         public FrmTrackConfig(List<TrackCfgMode> tracks) : this()
         {
             this.mTricks.Clear();
-            this.mOrigSource = tracks;
+            this.mOrigSource = tracks ?? this.mOrigSource;
             if (tracks != null)
             {
                 foreach (TrackCfgMode item in tracks)
@@ -177,7 +177,7 @@ namespace NordaNix
                         this.txtAxisNo.SelectAll();
                         return;
                     }
-                    if(iAxisNo > 63)
+                    if(iAxisNo < 0 || iAxisNo > 63)
                     {
                         ShowMessage(string.Format("请输入正确轴的编号,多个编号时使用逗号[,]隔开,轴号最大值不超过63"));
                         this.txtAxisNo.Focus();

@@ -170,7 +170,9 @@ namespace NordaNix
 
         public object Clone()
         {
-            return this.MemberwiseClone();
+            TrackCfgMode clone = (TrackCfgMode)this.MemberwiseClone();
+            clone.PropertyChanged = null;
+            return clone;
         }
     }
 }

@@ -201,6 +201,11 @@ namespace NordaNix
                     break;
                 }
                 System.Threading.Thread.Sleep(50);
+                if (Environment.TickCount - lastTime > 10000)
+                {
+                    mUserSys.axis[(uint)axis].probeActive = 0;
+                    break;
+                }
             }
             //关闭探针
             ret = YKCAT.YK_AxisProbeStop((uint)axis);
@@ -224,11 +229,11 @@ namespace NordaNix
             {
                 RetCode ret = YKCAT.YK_AxisProbeStart
                 (num, YKCAT.ProbeSelect.MotoZ, YKCAT.ProbeEdge.UpEdge);
+                mUserSys.axis[num].probeActive = 1;
                 //启动线程读取运动状态
                 hReadResultProThread = new Thread(ReadProbe);
                 hReadResultProThread.IsBackground = true;
                 hReadResultProThread.Start(num);
-                mUserSys.axis[num].probeActive = 1;
             }
         }
 
@@ -522,17 +527,19 @@ namespace NordaNix
         #region 辅助函数
         public void ExitCmd()
         {
-            RetCode ret = YKCAT.YK_AppExit();
             SaveConfig();
 
             if (hReadResultProThread != null)
             {
                 hReadResultProThread.Abort();
+                hReadResultProThread.Join();
             }
             if (hReadSdoThread != null)
             {
                 hReadSdoThread.Abort();
+                hReadSdoThread.Join();
             }
+            RetCode ret = YKCAT.YK_AppExit();
         }
 
         private void SaveConfig()
@@ -575,6 +582,9 @@ namespace NordaNix
             {
                 MessageBox.Show("加载配置时失败", "系统提示",
                  MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                mUserSys = new UserSys();
+                mUserSys.CheckVo = new check.CheckVo();
+                mUserSys.AxisChanged += MUserSys_AxisChanged;
             }
         }
 
@@ -660,6 +670,11 @@ namespace NordaNix
             ecat_bin.Text = "总线配置文件目录：" + configBus;
             ext_data_din.Text = "脉冲卡配置文件目录：" + ext_bus;
             ret = YKCAT.YK_BusConfig2(configBus, ext_bus);
+            if ((uint)ret != 0)
+            {
+                labelBusSts.Text = "加载出错:" + YKCAT.GetRetText(ret);
+                return;
+            }
             #endregion
             #region 伺服初始化
 
@@ -824,6 +839,8 @@ namespace NordaNix
         /// </summary>
         private void buttonTestCir_Click(object sender, EventArgs e)
         {
+            if (CheckTips() == false)
+                return;
             //圆弧插补是针对2轴而已的，所以目标位置1、2有对应的位置值
             //圆心位置1、2也是有对应的值的
             //直接来自UserSys配置文件内读取对应的参数
@@ -948,6 +965,8 @@ namespace NordaNix
         /// </summary>
         private void buttonHome_Click(object sender, EventArgs e)
         {
+            if (CheckTips() == false)
+                return;
             uint num = 0;
 
             num = (uint)comboBoxAxisSel.SelectedIndex;

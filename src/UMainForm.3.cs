@@ -119,6 +119,7 @@ namespace NordaNix
                 else
                     textBox_pro_path.Text = fd.SelectedPath;
             }
+            fd.Dispose();
         }
 
         private bool ContainChinese(String input)
@@ -135,6 +136,7 @@ namespace NordaNix
             {
                 textBox_proh_path.Text = fd.SelectedPath;
             }
+            fd.Dispose();
         }
         #endregion
 
@@ -211,6 +213,7 @@ namespace NordaNix
                     CopyMessageForm mform = new CopyMessageForm();
                     mform.SetMessage(ex.Message);
                     var dr = mform.ShowDialog();
+                    mform.Dispose();
                     if (dr == System.Windows.Forms.DialogResult.Abort || dr == System.Windows.Forms.DialogResult.Cancel)
                     {
                         this.button_prohTopro.Text = "将ProH开发相关文件导到项目输出目录";
@@ -260,6 +263,7 @@ namespace NordaNix
                 textForm = new TextForm();
             }
             textForm.ShowDialog(this);
+            textForm.Dispose();
         }
 
 

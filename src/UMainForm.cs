@@ -619,7 +619,7 @@ namespace NordaNix
             YKCAT.YK_BusGetPrint(readbuff, readbuff.Length, out readlen);
             if (readlen != 0)
             {
-                string str2 = System.Text.Encoding.Default.GetString(readbuff);
+                string str2 = System.Text.Encoding.Default.GetString(readbuff, 0, readlen);
                 str2 = str2.Replace("\r\n", "  ");
                 string[] strarry = str2.Split('[', ']');
                 string final = "";

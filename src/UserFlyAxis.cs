@@ -138,6 +138,7 @@ namespace NordaNix
             set
             {
                 this.mHomeOffset = value;
+                this.Notify("HomeOffset");
             }
         }
 
@@ -291,7 +292,7 @@ namespace NordaNix
             set
             {
                 this.FlyData1 = value;
-                this.Notify("FlyData1");
+                this.Notify("FlyData");
             }
         }
 
@@ -304,7 +305,7 @@ namespace NordaNix
             set
             {
                 this.Flyname1 = value;
-                this.Notify("Flyname1");
+                this.Notify("Flyname");
             }
         }
     }

@@ -23,20 +23,20 @@ namespace ConsoleApplication16
             public double SerialNumber;
             [ FieldOffset(16) ]
             public double Firmware;
-            [ FieldOffset(17) ]
-            public char StatDevInd;
-            [ FieldOffset(18) ]
-            public char BootStatus;
-            [ FieldOffset(19) ]
-            public char PwrBtnConfig;
-            [ FieldOffset(20) ]
-            public char SwConfigRcvd;
-            [ FieldOffset(21) ]
-            public char SetFastThreshDone;
-            [ FieldOffset(22) ]
-            public char SetSlowThreshDone;
-            [ FieldOffset(23) ]
-            public char SetInputOffsetDone;
+            [ FieldOffset(24) ]
+            public byte StatDevInd;
+            [ FieldOffset(25) ]
+            public byte BootStatus;
+            [ FieldOffset(26) ]
+            public byte PwrBtnConfig;
+            [ FieldOffset(27) ]
+            public byte SwConfigRcvd;
+            [ FieldOffset(28) ]
+            public byte SetFastThreshDone;
+            [ FieldOffset(29) ]
+            public byte SetSlowThreshDone;
+            [ FieldOffset(30) ]
+            public byte SetInputOffsetDone;
             [ FieldOffset(31) ]
             public double BoardTemp;
             [ FieldOffset(39) ]
@@ -49,12 +49,12 @@ namespace ConsoleApplication16
             public double SlowCount;
             [ FieldOffset(71) ]
             public double AccumulationTime;
-            [ FieldOffset(72) ]
-            public char StatMcaEnabled;
-            [ FieldOffset(73) ]
-            public char MCSDone;
-            [ FieldOffset(74) ]
-            public char PresetCountExpired;
+            [ FieldOffset(79) ]
+            public byte StatMcaEnabled;
+            [ FieldOffset(80) ]
+            public byte MCSDone;
+            [ FieldOffset(81) ]
+            public byte PresetCountExpired;
         }
 
         //DPP Type List
@@ -75,7 +75,7 @@ namespace ConsoleApplication16
         [DllImport("DppApi.dll")]
         public static extern unsafe int OpenUSBDevice(void* OpenDppApi); //long OpenUSBDevice (DppApi *OpenDppApi)
         [DllImport("DppApi.dll")]
-        public static extern unsafe void GetStatusStruct(void* OpenDppApi, bool b, _DPP_STATUS status); //void GetStatusStruct (DppApi *OpenDppApi, bool FromTheDpp, _DPP_STATUS *Status)
+        public static extern unsafe void GetStatusStruct(void* OpenDppApi, bool b, ref _DPP_STATUS status); //void GetStatusStruct (DppApi *OpenDppApi, bool FromTheDpp, _DPP_STATUS *Status)
         [DllImport("DppApi.dll")]
         public static extern unsafe void SendConfigToDpp(void* OpenDppApi); //void SendConfigToDpp (DppApi *OpenDppApi)
         [DllImport("DppApi.dll")]

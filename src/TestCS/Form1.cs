@@ -240,6 +240,13 @@ namespace TestCS
 			// Attempt to Open up the usb port
 			//
 			PortOpen = forDLL.OpenUSBDevice(handle);
+			if (PortOpen == 0)
+			{
+				lblStat.Text = "No DPP device found";
+				lblChannels.Text = "";
+				forDLL.CloseDppApi(handle);
+				return DataBuffer;
+			}
 
 			// Get the Status and display it
 			//
@@ -395,7 +402,8 @@ namespace TestCS
 		{
 			// Erase background
 			//
-			picPlot.CreateGraphics().Clear(this.BackColor);
+			using (Graphics back = picPlot.CreateGraphics())
+				back.Clear(this.BackColor);
 
 			// Refresh
 			//
@@ -459,6 +467,8 @@ namespace TestCS
 				lasty ++;
 			
 			}
+			aPen.Dispose();
+			g.Dispose();
 
 		}
 

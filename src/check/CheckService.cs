@@ -431,8 +431,8 @@ namespace NordaNix.check
             // on .NET Framework. The same instance hashes both streams one after the other.
             using (HashAlgorithm hash = HashAlgorithm.Create())
             {
-                using (FileStream fileStream1 = new FileStream(filePath1, FileMode.Open))
-                using (FileStream fileStream2 = new FileStream(filePath2, FileMode.Open))
+                using (FileStream fileStream1 = new FileStream(filePath1, FileMode.Open, FileAccess.Read))
+                using (FileStream fileStream2 = new FileStream(filePath2, FileMode.Open, FileAccess.Read))
                 {
                     byte[] hashBytes1 = hash.ComputeHash(fileStream1);
                     byte[] hashBytes2 = hash.ComputeHash(fileStream2);

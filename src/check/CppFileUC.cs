@@ -48,6 +48,7 @@ namespace NordaNix.check
             {
                 textBox_ykcat_h.Text = openFile.FileName;
             }
+            openFile.Dispose();
         }
 
         private void button_ykcat_lib_Click(object sender, EventArgs e)
@@ -60,6 +61,7 @@ namespace NordaNix.check
             {
                 textBox_ykcat_lib.Text = openFile.FileName;
             }
+            openFile.Dispose();
         }
 
         public void BindData(CheckVo checkVo)

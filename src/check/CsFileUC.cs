@@ -29,6 +29,7 @@ namespace NordaNix.check
             {
                 textBox_ykcat_lib.Text = openFile.FileName;
             }
+            openFile.Dispose();
         }
 
         public string GetYKCatLib()

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Xunit;
 
@@ -66,6 +67,26 @@ namespace NordaNix.Tests
                 Environment.CurrentDirectory = cwd;
                 Environment.SetEnvironmentVariable("DPPAPI_SPECTRUM", null);
             }
+        }
+
+        [Fact]
+        public void StatusBlockFieldsReadFromTheirOwnBytes()
+        {
+            Type status = typeof(TestCS.Form1).Assembly.GetType("ConsoleApplication16.forDLL+_DPP_STATUS");
+            byte[] block = new byte[82];
+            BitConverter.GetBytes(6.5).CopyTo(block, 16);
+            block[24] = 1;
+            block[30] = 1;
+            BitConverter.GetBytes(33.25).CopyTo(block, 31);
+            BitConverter.GetBytes(9.75).CopyTo(block, 71);
+            block[79] = 1;
+            block[81] = 1;
+            IntPtr native = Marshal.AllocHGlobal(block.Length);
+            Marshal.Copy(block, 0, native, block.Length);
+            object read = Marshal.PtrToStructure(native, status);
+            Marshal.FreeHGlobal(native);
+            string[] names = { "Firmware", "StatDevInd", "BootStatus", "SetInputOffsetDone", "BoardTemp", "AccumulationTime", "StatMcaEnabled", "MCSDone", "PresetCountExpired" };
+            Assert.Equal(new[] { 6.5, 1, 0, 1, 33.25, 9.75, 1, 0, 1 }, names.Select(n => Convert.ToDouble(status.GetField(n).GetValue(read))));
         }
     }
 }

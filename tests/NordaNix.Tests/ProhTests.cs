@@ -56,7 +56,9 @@ namespace NordaNix.Tests
         [Fact]
         public void CheckListsEveryProhFileWithItsResult()
         {
-            Check();
+            // another program holds one of the project's files open for reading
+            using (new FileStream(Path.Combine(pro, "same.dll"), FileMode.Open, FileAccess.Read, FileShare.Read))
+                Check();
             Assert.Equal(new[] { "same.dll", "diff.dll", "gone.dll", "kmotion.lic", "ecat.bin", "YKCat.h" }, Column("Column_file_name"));
             Assert.Equal(new[] { "相同", "不同", "proh里的文件不存在，无法比较", "项目中没有此文件", "项目中没有此文件", "项目中没有此文件" }, Column("Column_result"));
             Assert.Equal(new[] { "", "替换", null, "添加", "添加", null }, Column("Column_op"));

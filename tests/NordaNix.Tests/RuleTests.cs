@@ -24,6 +24,17 @@ namespace NordaNix.Tests
         }
 
         [Fact]
+        public void FlyChangesNameTheirProperties()
+        {
+            UserFly fly = new UserFly();
+            System.Collections.Generic.List<string> names = new System.Collections.Generic.List<string>();
+            fly.PropertyChanged += (s, e) => names.Add(e.PropertyName);
+            fly.FlyData = 3;
+            fly.Flyname = "a";
+            Assert.Equal(new[] { "FlyData", "Flyname" }, names);
+        }
+
+        [Fact]
         public void TrackNamesFollowTheirEnums()
         {
             TrackCfgMode track = new TrackCfgMode();

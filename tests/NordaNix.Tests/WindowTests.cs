@@ -36,6 +36,11 @@ namespace NordaNix.Tests
             fx.Ui(() => fx.Find<NumericUpDown>("numericUpDown1").Value = 1);
             UMainForm next = fx.Restart();
             Assert.Equal(6, fx.Ui(() => ((NumericUpDown)next.Controls.Find("numericUpDown1", true)[0]).Value));
+
+            File.WriteAllText(UiFixture.ConfigPath, "<UserSys><AxisNum>x");
+            Assert.Empty(fx.Answer(() => next = fx.Restart(), DialogResult.OK));
+            File.Delete(UiFixture.ConfigPath);
+            Assert.Equal(1, fx.Ui(() => ((NumericUpDown)next.Controls.Find("numericUpDown1", true)[0]).Value));
         }
 
         FrmTrackConfig OpenTracks()
@@ -114,6 +119,10 @@ namespace NordaNix.Tests
                 Assert.Equal(new object[] { "输出(毫秒)", true, 3 }, new[] { rows[0, b + 2].Value, rows[11, b + 2].Value, rows[12, b + 2].Value });
                 Assert.Equal("0,1", In<TextBox>(reopened, "txtAxisNo").Text);
                 reopened.Dispose();
+                FrmTrackConfig empty = new FrmTrackConfig(null);
+                empty.Show();
+                empty.Close();
+                empty.Dispose();
             });
         }
 
