@@ -9,7 +9,7 @@ namespace NordaNix
     public partial class FrmTrackConfig : Form
     {
         private BindingList<TrackCfgMode> mSource;
-        private List<TrackCfgMode> mTricks;
+        private List<TrackCfgMode> mTracks;
         private List<TrackCfgMode> mOrigSource;
         private ComboBox mCboxType;
         private bool mIsBinding = false;
@@ -22,7 +22,7 @@ namespace NordaNix
             InitializeComponent();
 
             this.mSource = new BindingList<TrackCfgMode>();
-            this.mTricks = new List<TrackCfgMode>();
+            this.mTracks = new List<TrackCfgMode>();
             this.mOrigSource = new List<TrackCfgMode>();
 
             this.Load += FrmTrackConfig_Load;
@@ -56,7 +56,7 @@ namespace NordaNix
 
         public FrmTrackConfig(List<TrackCfgMode> tracks) : this()
         {
-            this.mTricks.Clear();
+            this.mTracks.Clear();
             this.mOrigSource = tracks ?? this.mOrigSource;
             if (tracks != null)
             {
@@ -388,9 +388,9 @@ namespace NordaNix
             {
                 mSource.Remove(model);
             }
-            if (mTricks.Contains(model))
+            if (mTracks.Contains(model))
             {
-                mTricks.Remove(model);
+                mTracks.Remove(model);
             }            
         }
 
@@ -402,7 +402,7 @@ namespace NordaNix
             }
 
             mSource.RemoveAt(index);
-            mTricks.RemoveAt(index);
+            mTracks.RemoveAt(index);
         }
 
         private void Add(TrackCfgMode model)
@@ -413,9 +413,9 @@ namespace NordaNix
                 {
                     mSource.Add(model);
                 }
-                if (!mTricks.Contains(model))
+                if (!mTracks.Contains(model))
                 {
-                    mTricks.Add(model);
+                    mTracks.Add(model);
                 }
             }
         }
@@ -427,7 +427,7 @@ namespace NordaNix
                 return;
             }
             mSource.Insert(index, model);
-            mTricks.Insert(index, model);
+            mTracks.Insert(index, model);
         }
 
         private List<TrackCfgMode> GetSelectItems()

@@ -9,15 +9,15 @@ namespace NordaNix
         private int axisNanber;
         [XmlIgnore]
         public int exitAuto;
-        private int mMaxSpeed = 0x186a0;
-        private int mMinSpeed = 0x2710;
+        private int mMaxSpeed = 100000;
+        private int mMinSpeed = 10000;
         private int mAccTime = 50;
         private int mDecTime = 50;
         private int mAbsValue1 = -10000;
-        private int mAbsValue2 = 0x2710;
-        private int mIncValue = 0x2710;
-        private int mRunSpeed = 0x186a0;
-        private int mHomeMode = 0x65;
+        private int mAbsValue2 = 10000;
+        private int mIncValue = 10000;
+        private int mRunSpeed = 100000;
+        private int mHomeMode = 101;
         private int mProbePos = 0;
         [XmlIgnore]
         public int phaseAuto;
@@ -266,8 +266,8 @@ namespace NordaNix
 
     public class UserFly : INotifyPropertyChanged
     {
-        private string Flyname1;
-        private int FlyData1 = -1;
+        private string mFlyname;
+        private int mFlyData = -1;
 
         public event PropertyChangedEventHandler PropertyChanged;
 
@@ -287,11 +287,11 @@ namespace NordaNix
         {
             get
             {
-                return this.FlyData1;
+                return this.mFlyData;
             }
             set
             {
-                this.FlyData1 = value;
+                this.mFlyData = value;
                 this.Notify("FlyData");
             }
         }
@@ -300,11 +300,11 @@ namespace NordaNix
         {
             get
             {
-                return this.Flyname1;
+                return this.mFlyname;
             }
             set
             {
-                this.Flyname1 = value;
+                this.mFlyname = value;
                 this.Notify("Flyname");
             }
         }

@@ -7,7 +7,7 @@ namespace NordaNix
     public class UserSys
     {
         private CheckVo checkVo;
-        private static readonly int mMaxAxisNum = 0x80;
+        private static readonly int mMaxAxisNum = 128;
         public UserAxis[] maxis;
         public UserFly[] mFly;
         private int mlibSel = 0;
@@ -105,7 +105,7 @@ namespace NordaNix
             set
             {
                 this.mFly = value;
-                this.UpdatFly();
+                this.UpdateFly();
             }
         }
 
@@ -174,20 +174,20 @@ namespace NordaNix
             }
         }
 
-        private void UpdatFly()
+        private void UpdateFly()
         {
             int length = 14;
             if (this.mFly != null)
             {
-                int num2 = this.mFly.Length;
-                if (length != num2)
+                int oldLength = this.mFly.Length;
+                if (length != oldLength)
                 {
                     UserFly[] destinationArray = null;
-                    if (length > num2)
+                    if (length > oldLength)
                     {
                         destinationArray = new UserFly[length];
-                        Array.Copy(this.mFly, destinationArray, num2);
-                        for (int i = num2; i < length; i++)
+                        Array.Copy(this.mFly, destinationArray, oldLength);
+                        for (int i = oldLength; i < length; i++)
                         {
                             destinationArray[i] = new UserFly();
                         }

@@ -215,7 +215,7 @@ namespace NordaNix.check
             // Rows are built in reference-list order, so a list of 3 paths always yields 3 rows,
             // even when some reference files are missing.
             int prohFileCount = prohFileList.Count;
-            BindingList<FileItemResult> bindIngList = new BindingList<FileItemResult>();
+            BindingList<FileItemResult> bindingList = new BindingList<FileItemResult>();
             for (int i = 0; i < prohFileCount; i++)
             {
                 FileInfo prohFile = new FileInfo(prohFileList[i]);
@@ -236,15 +236,15 @@ namespace NordaNix.check
                     item.Proh_file_size = prohFile.Length.ToString();
                     ComparisonFile(item, prohFile, desFileList);
                 }
-                bindIngList.Add(item);
+                bindingList.Add(item);
             }
-            ResultUI(dataGridView, panel_body, bindIngList);
+            ResultUI(dataGridView, panel_body, bindingList);
         }
 
         /// <summary>
         /// 把结果显示到UI线程上
         /// </summary>
-        static void ResultUI(DataGridView dataGridView, Panel panel_body, BindingList<FileItemResult> bindIngList)
+        static void ResultUI(DataGridView dataGridView, Panel panel_body, BindingList<FileItemResult> bindingList)
         {
             // BeginInvoke queues the update on the grid's owning thread and returns at once. The
             // grid's handle must already exist or BeginInvoke throws.
@@ -254,7 +254,7 @@ namespace NordaNix.check
                     panel_body.Enabled = true;
                     dataGridView.Enabled = true;
                     // Replacing DataSource rebinds the grid to the new list, and null empties it.
-                    dataGridView.DataSource = bindIngList;
+                    dataGridView.DataSource = bindingList;
                     dataGridView.Update();
                 }
                     ));
