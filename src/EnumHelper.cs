@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 using System.ComponentModel;
-using System.Data;
 
 namespace NordaNix
 {
@@ -24,7 +23,6 @@ namespace NordaNix
             {
                 Type enumType = typeof(T);
                 System.Reflection.FieldInfo[] fieldinfos = enumType.GetFields();
-                System.Data.DataTable dtEnum = new DataTable();
                 foreach (System.Reflection.FieldInfo fieldinfo in fieldinfos)//模型枚举类型
                 {
                     if (!fieldinfo.IsSpecialName)

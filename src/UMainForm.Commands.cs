@@ -505,14 +505,12 @@ namespace NordaNix
             uint realVal = (uint)val;
             if (comboBoxSdo.SelectedIndex == 0)
             {
-                uint data = realVal;
-                pData[0] = (ushort)(data & 0x00ff);
+                pData[0] = (ushort)(realVal & 0x00ff);
                 len = 8;
             }
             else if (1 == comboBoxSdo.SelectedIndex)
             {
-                uint data = realVal;
-                pData[0] = (ushort)(data & 0xffff);
+                pData[0] = (ushort)(realVal & 0xffff);
                 len = 16;
             }
             else
@@ -657,7 +655,7 @@ namespace NordaNix
             string soPath = AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
             string configBus = System.IO.Path.Combine(soPath, "config.txt");
             ret = YKCAT.YK_LibLoad(lType, configBus, isx64);
-            if ((uint)ret != 0)
+            if (ret != RetCode.RET_OK)
             {
                 labelBusSts.Text = "加载出错:" + YKCAT.GetRetText(ret);
                 return;
@@ -670,7 +668,7 @@ namespace NordaNix
             ecat_bin.Text = "总线配置文件目录：" + configBus;
             ext_data_din.Text = "脉冲卡配置文件目录：" + ext_bus;
             ret = YKCAT.YK_BusConfig2(configBus, ext_bus);
-            if ((uint)ret != 0)
+            if (ret != RetCode.RET_OK)
             {
                 labelBusSts.Text = "加载出错:" + YKCAT.GetRetText(ret);
                 return;

@@ -257,11 +257,7 @@ namespace NordaNix
 
         private void button_addOtherFile_Click(object sender, EventArgs e)
         {
-            TextForm textForm = null;
-            if (textForm == null)
-            {
-                textForm = new TextForm();
-            }
+            TextForm textForm = new TextForm();
             textForm.ShowDialog(this);
             textForm.Dispose();
         }

@@ -619,9 +619,9 @@ namespace NordaNix
             YKCAT.YK_BusGetPrint(readbuff, readbuff.Length, out readlen);
             if (readlen != 0)
             {
-                string str2 = System.Text.Encoding.Default.GetString(readbuff, 0, readlen);
-                str2 = str2.Replace("\r\n", "  ");
-                string[] strarry = str2.Split('[', ']');
+                string printText = System.Text.Encoding.Default.GetString(readbuff, 0, readlen);
+                printText = printText.Replace("\r\n", "  ");
+                string[] strarry = printText.Split('[', ']');
                 string final = "";
                 for (int i = 0; i < strarry.Length; i++)
                 {
@@ -647,7 +647,7 @@ namespace NordaNix
                 ret = YKCAT.YK_DiGetByte((UInt32)kk, out byteIn);
                 for (int j = 0; j < 8; j++)
                 {
-                    if ((byteIn & (int)(0x01) << j) == 0)
+                    if ((byteIn & 0x01 << j) == 0)
                     {
                         dataGridViewInput[j, kk].Style = styleOff;
                     }
@@ -669,7 +669,7 @@ namespace NordaNix
                 ret = YKCAT.YK_DoGetByte((UInt32)oo, out byteOut);
                 for (int j = 0; j < 8; j++)
                 {
-                    if ((byteOut & (int)(0x01) << j) == 0)
+                    if ((byteOut & 0x01 << j) == 0)
                     {
                         dataGridViewOutput[j, oo].Style = styleOff;
                     }
@@ -801,8 +801,8 @@ namespace NordaNix
             int vel = 0;
             int pulseCmd = 0;
             axis = (UInt32)comboBoxAxisSel.SelectedIndex;
-            vel = mUserSys.axis[(int)axis].RunSpeed;
-            pulseCmd = mUserSys.axis[(int)axis].IncValue;
+            vel = mUserSys.axis[axis].RunSpeed;
+            pulseCmd = mUserSys.axis[axis].IncValue;
 
             InitAxis(axis);
             //轴相对运动

@@ -3,7 +3,6 @@ using System.IO;
 using System.Xml;
 using System.Xml.Serialization;
 using System.Text;
-using System.Security.AccessControl;
 
 namespace NordaNix
 {
@@ -110,8 +109,6 @@ namespace NordaNix
         {
             if (string.IsNullOrEmpty(path))
                 throw new Exception("path无参数");
-            //文件全控制
-            FileSystemAccessRule everyoneFileSystemAccessRule = new FileSystemAccessRule("Everyone", FileSystemRights.FullControl, InheritanceFlags.ObjectInherit, PropagationFlags.None, AccessControlType.Allow);
             using (FileStream file = new FileStream(path, FileMode.Create, FileAccess.Write))
             {
                 XmlSerializeInternal(file, o, encoding);

@@ -252,9 +252,7 @@ namespace TestCS
 			//
 			forDLL.GetStatusString(handle, 1, blStat, 2000);
 			
-			String lblStat_Return = Encoding.UTF8.GetString(blStat);
-
-			lblStat.Text = lblStat_Return;
+			lblStat.Text = Encoding.UTF8.GetString(blStat);
 
 			// Ask for the an initial configuration
 			//
@@ -267,15 +265,12 @@ namespace TestCS
 			
 			// GetConfigString returns whatever configuration the API currently holds, so the same
 			// call after GetConfigFromFile shows the file contents instead.
-			String lblDppCfg_Return = Encoding.UTF8.GetString(blDppCfg);
-			
-			lblDppCfg.Text = lblDppCfg_Return;
+			lblDppCfg.Text = Encoding.UTF8.GetString(blDppCfg);
 
 			// Get a new configuration from a file
 			//
-			string s = Environment.CurrentDirectory;
 			// The file is looked up in the working directory, not next to the executable.
-			string xmlF = s + @"\DPP.cfg";
+			string xmlF = Environment.CurrentDirectory + @"\DPP.cfg";
 
 			
 
@@ -285,9 +280,7 @@ namespace TestCS
 
 			forDLL.GetConfigString(handle, blFileCfg, 2000);
 
-			String lblFileCfg_Return = Encoding.UTF8.GetString(blFileCfg);
-
-			lblFileCfg.Text = lblFileCfg_Return;
+			lblFileCfg.Text = Encoding.UTF8.GetString(blFileCfg);
 
 			// Send a new configuration to the DPP
 			//
@@ -321,7 +314,7 @@ namespace TestCS
 
 			// Set Maximum X-Axis
 			//
-			XPlotMax = (long)NumChan - 1;
+			XPlotMax = NumChan - 1;
 
 			// Find maximum
 			//
@@ -377,7 +370,7 @@ namespace TestCS
 				}
 				else
 				{
-					PlotBuffer[index] = (int)(DataBuffer[index]);
+					PlotBuffer[index] = DataBuffer[index];
 				}
 
 
@@ -387,10 +380,7 @@ namespace TestCS
 			// PlotMax X and Y values with seleceted data type and plot the buffer
 			//
 
-			long Temp_YPlotMax_To_Convert;
-			Temp_YPlotMax_To_Convert = YPlotMax;
-
-			UpdatePlot(PlotBuffer, XPlotMax, Temp_YPlotMax_To_Convert);
+			UpdatePlot(PlotBuffer, XPlotMax, YPlotMax);
 		}
 
 
@@ -444,7 +434,7 @@ namespace TestCS
 			for (index = 0; index <= XPlotMAX; index ++)
 			{
 				ScreenX = index;
-				LogScreenY = (long) PlotBuffer[(int)index];
+				LogScreenY = PlotBuffer[(int)index];
 				if (LogScreenY < 0) LogScreenY = 0;
 				// Each height is raised by one so that empty channels still draw just above the
 				// baseline.
@@ -452,7 +442,7 @@ namespace TestCS
 				ScreenX1 = index + 1;
 				// The last channel has no right-hand neighbour inside the buffer, so that
 				// neighbour is drawn as zero.
-				LogScreenY1 = ((int)index + 1 < PlotBuffer.Length) ? (long) PlotBuffer[(int)index+1] : 0;
+				LogScreenY1 = ((int)index + 1 < PlotBuffer.Length) ? PlotBuffer[(int)index+1] : 0;
 				if (LogScreenY1 < 0) LogScreenY1 = 0;
 				LogScreenY1 ++;
 			
