@@ -452,7 +452,6 @@ namespace NordaNix
         public void ReadSdo(object sdoIndex)
         {
             int val = 0;
-            int lastTime = Environment.TickCount;
             int i = 0;
             while (true)
             {
